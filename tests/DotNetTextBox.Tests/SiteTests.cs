@@ -111,5 +111,14 @@ namespace DotNetTextBox.Tests
 			Assert.Contains("错误：文件大小不能超过1024KB！", Upload("a.zip", new byte[1024 * 1024 + 1]));
 			Assert.Equal(before, Saved());
 		}
+
+		[Fact]
+		public void ExampleShowsServerCodeAndRefusesMadeUpKey()
+		{
+			string html = Get("example.aspx?name=user&key=ABCD-EFGH-JKMN-PQRT-UVWX-YZ12");
+			Assert.Contains("<p>127001</p>", html);
+			Assert.Contains("<p>False</p>", html);
+			Assert.Contains("<p>False</p>", Get("example.aspx"));
+		}
 	}
 }
