@@ -4,8 +4,9 @@
 <body>
 <textarea id="sBody"></textarea>
 <iframe src="uploadfile.aspx"></iframe>
-<p><%= new WebIP().GetWebIP() %></p>
-<p><%= new RegMaker(Request.QueryString["name"] ?? "", long.Parse(new WebIP().GetWebIP())).ValidateRegCode(Request.QueryString["key"] ?? "") %></p>
+<% string code = new WebIP().GetWebIP(); %>
+<p><%= code %></p>
+<p><%= new RegMaker(Request.QueryString["name"] ?? "", long.Parse(code)).ValidateRegCode(Request.QueryString["key"] ?? "") %></p>
 <p><%= new CustomFont() %></p>
 </body>
 </html>
