@@ -37,7 +37,7 @@ namespace DotNetTextBox
 
 				for(int i=0;i<WebEditor.filter.Length;i++)
 				{
-					if (ext==WebEditor.filter[i].ToString().ToLower())
+					if (ext==WebEditor.filter[i].ToLower())
 					{
 						typechk=false;
 						break;
