@@ -107,8 +107,7 @@ namespace DotNetTextBox
         /// <returns></returns>
         public override string ToString()
         {
-            string sStyle="none";   //初始化为正常显示样式
-            return  sStyle;
+            return "none";   //正常显示样式
         }
 	}
 	[TypeConverter(typeof(ExpandableObjectConverter))]
@@ -214,8 +213,7 @@ namespace DotNetTextBox
         /// <returns></returns>
         public override string ToString()
         {
-            string sStyle="none";   //初始化为正常显示样式
-            return  sStyle;
+            return "none";   //正常显示样式
         }
 	}
 	[TypeConverter(typeof(ExpandableObjectConverter))]
@@ -321,8 +319,7 @@ namespace DotNetTextBox
         /// <returns></returns>
         public override string ToString()
         {
-            string sStyle="none";   //初始化为正常显示样式
-            return  sStyle;
+            return "none";   //正常显示样式
         }
 	}
 }
